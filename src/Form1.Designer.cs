@@ -916,7 +916,6 @@ namespace _01C_Show
             // 
             // serialPort1
             // 
-            this.serialPort1.ReceivedBytesThreshold = 8;
             this.serialPort1.DataReceived += new System.IO.Ports.SerialDataReceivedEventHandler(this.serialPort1_DataReceived);
             // 
             // Form1
