@@ -9,4 +9,4 @@ if [ -z "${DISPLAY:-}" ]; then
   export DISPLAY=:98
   sleep 2
 fi
-MONO_IOMAP=all mono tests/01C_Show.Tests/bin/Debug/net48/01C_Show.Tests.exe
+MONO_IOMAP=all LD_PRELOAD="$PWD/stubs/native/bin/libserialstubs.so" mono tests/01C_Show.Tests/bin/Debug/net48/01C_Show.Tests.exe

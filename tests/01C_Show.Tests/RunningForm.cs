@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.IO.Ports;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -17,6 +18,13 @@ namespace _01C_Show.Tests
         public Form1 Form;
         public readonly List<string> Dialogs = new List<string>();
         readonly Thread ui;
+        readonly HashSet<Form> closedBoxes = new HashSet<Form>();
+
+        static RunningForm()
+        {
+            // DataReceived is raised as the launcher raises it.
+            Launcher.DataReceivedPump.Start();
+        }
 
         public RunningForm(string savedPort)
         {
@@ -39,7 +47,15 @@ namespace _01C_Show.Tests
 
         public T Control<T>(string name) where T : Control => (T)Form.Controls.Find(name, true).Single();
 
+        public SerialPort Port => (SerialPort)typeof(Form1).GetField("serialPort1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Form);
+
         public void Run(Action action) => Form.Invoke(action);
+
+        public T Get<T>(Func<T> read) => (T)Form.Invoke(read);
+
+        /// <summary>Raises a control's event as a user's action would, through its protected On... method.</summary>
+        public static void Raise(Control control, string onEvent) =>
+            control.GetType().GetMethod(onEvent, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(EventArgs) }, null).Invoke(control, new object[] { EventArgs.Empty });
 
         /// <summary>Waits until the condition holds, closing every message box meanwhile.</summary>
         public void WaitFor(Func<bool> condition, string what, int milliseconds = 20000)
@@ -47,7 +63,7 @@ namespace _01C_Show.Tests
             DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
             while (!condition())
             {
-                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => !(f is Form1)).ToList())
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => !(f is Form1) && closedBoxes.Add(f)).ToList())
                 {
                     string text = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(box);
                     lock (Dialogs) Dialogs.Add(text ?? box.Text);
