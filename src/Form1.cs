@@ -588,6 +588,7 @@ namespace _01C_Show
                             }
                             UpdateGraphics();
                             UpdateDataTxt();
+                            SaveDataToText();
                         }
                     }
                     break;
@@ -1087,7 +1088,7 @@ namespace _01C_Show
             Font f = new Font("宋体", 12);
             for (int i = 0; i <= Curve.DustGridNum; i++)
             {
-                g.DrawString((Curve.DustMax - i * Curve.DustMax / Curve.DustGridNum).ToString(), f, Brushes.Black, new System.Drawing.Point(12, 12 + 20 * i));
+                g.DrawString((Curve.DustMax - i * (Curve.DustMax - Curve.DustMin) / Curve.DustGridNum).ToString(), f, Brushes.Black, new System.Drawing.Point(12, 12 + 20 * i));
             }
             pictureBox1.Image = b;
             g.Dispose();
@@ -1231,7 +1232,7 @@ namespace _01C_Show
             Font f = new Font("宋体", 12);
             for (int i = 0; i <= Curve.DustGridNum; i++)
             {
-                // This label formula subtracts DustMin, unlike the one in UpdateGraphics.
+                // The labels run from DustMax down to DustMin, as in UpdateGraphics.
                 g.DrawString((Curve.DustMax - i * (Curve.DustMax - Curve.DustMin) / Curve.DustGridNum).ToString(), f, Brushes.Black, new System.Drawing.Point(12, 12 + 20 * i));
             }
             pictureBox1.Image = b;
@@ -1302,10 +1303,7 @@ namespace _01C_Show
         {
             double s = 0;
             for (int i = 0; i < length; i++)
-                if ((arr1[i] != 0 || n1 != 0) && (arr2[i] != 0 || n2 != 0))//array[0]^0=1而不是0
-                    s = s + Math.Pow(arr1[i], n1) * Math.Pow(arr2[i], n2);
-                else
-                    s++;
+                s = s + Math.Pow(arr1[i], n1) * Math.Pow(arr2[i], n2);//Math.Pow(0, 0)=1，x=0且n1=0时该项为y^n2
             return s;
         }
         //运用高斯消去法解N元一次方程组
