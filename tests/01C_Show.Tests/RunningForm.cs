@@ -63,15 +63,28 @@ namespace _01C_Show.Tests
             DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
             while (!condition())
             {
-                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => !(f is Form1) && closedBoxes.Add(f)).ToList())
+                foreach (Form box in OpenForms().Where(f => !(f is Form1) && closedBoxes.Add(f)))
                 {
                     string text = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(box);
-                    lock (Dialogs) Dialogs.Add(text ?? box.Text);
+                    Dialogs.Add(text ?? box.Text);
                     box.Invoke((Action)box.Close);
                 }
                 if (DateTime.Now > end)
                     throw new TimeoutException("waiting for " + what);
                 Thread.Sleep(20);
+            }
+        }
+
+        static List<Form> OpenForms()
+        {
+            try
+            {
+                return Application.OpenForms.Cast<Form>().ToList();
+            }
+            catch (InvalidOperationException)
+            {
+                // The UI thread opened or closed a form meanwhile; the next round reads the list again.
+                return new List<Form>();
             }
         }
 
