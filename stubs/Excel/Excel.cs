@@ -29,7 +29,6 @@ namespace Microsoft.Office.Interop.Excel
     public class _Worksheet
     {
         public Range Rows { get; } = new Range();
-        public Range Columns { get; } = new Range();
         public Range Cells { get; } = new Range();
         public Range UsedRange { get; } = new Range();
         /// <summary>C# cannot declare the indexed property Range[a, b], so its type holds the indexer.</summary>
@@ -88,7 +87,7 @@ namespace Microsoft.Office.Interop.Excel
     }
 
     public enum XlDeleteShiftDirection { xlShiftToLeft = -4159, xlShiftUp = -4162 }
-    public enum XlInsertShiftDirection { xlShiftDown = -4121, xlShiftToRight = -4161 }
+    public enum XlInsertShiftDirection { xlShiftToRight = -4161 }
     public enum XlBordersIndex { xlEdgeLeft = 7, xlEdgeTop = 8, xlEdgeBottom = 9, xlEdgeRight = 10 }
     public enum XlSaveAsAccessMode { xlNoChange = 1 }
     public enum XlDirection { xlUp = -4162, xlToLeft = -4159 }
