@@ -310,6 +310,9 @@ namespace _01C_Show
             {
                 //...给FPGA发送结束指令
                 DataReceive_Close();
+                // As on the close button, the stop command gets time to leave before the
+                // output buffer is discarded.
+                Delay_DoNothing(400);
                 serialPort1.DiscardInBuffer();
                 serialPort1.DiscardOutBuffer();
                 serialPort1.Close();
@@ -327,7 +330,12 @@ namespace _01C_Show
             }
             else
             {
-                serialPort1.PortName = cmb_COM.Text;
+                // An open port cannot take another name: it is closed first, as the close button
+                // does, stop command included.
+                if (serialPort1.IsOpen && serialPort1.PortName != cmb_COM.Text)
+                    btn_Open_Click(btn_Open, new EventArgs());
+                if (!serialPort1.IsOpen)
+                    serialPort1.PortName = cmb_COM.Text;
                 return true;
             }
         }
@@ -777,12 +785,14 @@ namespace _01C_Show
                     if (ByteToRead > 0)
                     {
                         serialPort1.Read(Buffer_Rx, 0, ByteToRead);
-                        Buffer.AddRange(Buffer_Rx);
+                        lock (Buffer) Buffer.AddRange(Buffer_Rx);
                         // Bytes are appended on the serial thread, while packet parsing is queued
                         // onto the UI thread. This lets DataHandle update controls and bitmaps
-                        // directly.
+                        // directly. Both sides lock Buffer, so neither changes it while the
+                        // other is at work.
                         this.BeginInvoke(new EventHandler(delegate
                         {
+                            lock (Buffer)
                             while (Buffer.Count >= DataPacket.HeaderNum)
                             {
                                 // Bytes are dropped one at a time until a header byte leads the
@@ -876,6 +886,8 @@ namespace _01C_Show
                 StartPostionY += GridWidth;
             }
             StartPostionY = StartY;
+            p.Dispose();
+            g.Dispose();
         }
         //清空函数
         private void ClearAndGrid(Bitmap Bmp, int x1, int y1, int x2, int y2, int width)
@@ -911,7 +923,7 @@ namespace _01C_Show
                     x1_tmp = i * Sample + 1;
                     y_2 = y2 - (float)((list[i].y - Curve.DustMin) * (y2 - Curve.DustGridWidth - 1)) / (MaxValue - Curve.DustMin);
                     g.DrawLine(pen, x1, y_1, x1_tmp, y_2);
-                    g.FillEllipse(new System.Drawing.SolidBrush(System.Drawing.Color.Black), x1_tmp, y_2 - 3, 5, 5);
+                    g.FillEllipse(Brushes.Black, x1_tmp, y_2 - 3, 5, 5);
                 }
                 list.RemoveAt(0);
                 g.Dispose();
@@ -925,7 +937,7 @@ namespace _01C_Show
                     x1_tmp = i * Sample + 1;
                     y_2 = y2 - ((list[i].y - Curve.DustMin) * (y2 - Curve.DustGridWidth - 1)) / (MaxValue - Curve.DustMin);
                     g.DrawLine(pen, x1, y_1, x1_tmp, y_2);
-                    g.FillEllipse(new System.Drawing.SolidBrush(System.Drawing.Color.Black), x1_tmp, y_2 - 3, 5, 5);
+                    g.FillEllipse(Brushes.Black, x1_tmp, y_2 - 3, 5, 5);
                 }
                 g.Dispose();
             }
@@ -1090,8 +1102,11 @@ namespace _01C_Show
             {
                 g.DrawString((Curve.DustMax - i * (Curve.DustMax - Curve.DustMin) / Curve.DustGridNum).ToString(), f, Brushes.Black, new System.Drawing.Point(12, 12 + 20 * i));
             }
+            // The previous labels bitmap is released, and the font once drawn.
+            pictureBox1.Image?.Dispose();
             pictureBox1.Image = b;
             g.Dispose();
+            f.Dispose();
             DrawDustCurve(Curve.DustBmp, Curve.DustStartPostionX, Curve.DustStartPostionY, Curve.DustDestinationPostionX, Curve.DustDestinationPostionY, Curve.DustGridWidth, Curve.DustCurveSampleWidth, Curve.DustMax);
             pictureBox2.Image = Curve.DustBmp;
         }
@@ -1177,8 +1192,8 @@ namespace _01C_Show
             DataPacket_S.Add(0x00);
             DataPacket_S.Add(0x00);
             DataPacket_S.Add(0x00);
-            DataPacket_S.Add(0xD5);
-            DataPacket_S.Add(0x9E);
+            DataPacket_S.Add(0x90);
+            DataPacket_S.Add(0x5E);
             for (Byte i = 0; i < DataPacket.PacketLength_1; i++)
             {
                 Buffer[i] = DataPacket_S[i];
@@ -1215,9 +1230,8 @@ namespace _01C_Show
         private void txt_OrdStart_Leave(object sender, EventArgs e)
         {
             int Start = 0;
-            // Convert.ToInt32 throws FormatException on non-numeric text and OverflowException on
-            // out-of-range text.
-            if (Convert.ToInt32(txt_OrdStart.Text) <= 0)
+            // Empty, non-numeric or out-of-range text counts as below 0.
+            if (!int.TryParse(txt_OrdStart.Text, out Start) || Start <= 0)
             {
                 txt_OrdStart.Text = "0";
                 Start = 0;
@@ -1241,8 +1255,9 @@ namespace _01C_Show
         private void txt_OrdEnd_Leave(object sender, EventArgs e)
         {
             int Ord = 0;
-            // The upper bound is never allowed below 50.
-            if (Convert.ToInt32(txt_OrdEnd.Text) <= 50)
+            // The upper bound is never allowed below 50. Empty, non-numeric or out-of-range text
+            // counts as below 50.
+            if (!int.TryParse(txt_OrdEnd.Text, out Ord) || Ord <= 50)
             {
                 txt_OrdEnd.Text = "50";
                 Ord = 50;
@@ -1325,7 +1340,7 @@ namespace _01C_Show
                 { //寻找列主元
                     if (Math.Abs(Guass[i, k]) > max)
                     {
-                        max = Guass[i, k];
+                        max = Math.Abs(Guass[i, k]);
                         j = i;
                     }
                 }
@@ -1395,12 +1410,21 @@ namespace _01C_Show
             {
                 if (btn_Open.Text == "打开串口")
                 {
+                    try
+                    {
+                        if (!serialPort1.IsOpen)
+                        {
+                            serialPort1.Open();
+                        }
+                    }
+                    catch (Exception)
+                    {
+                        // The port is in use or gone: the button keeps its closed state.
+                        MessageBox.Show("Open The Serial Port Failed", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return;
+                    }
                     btn_Open.ForeColor = Color.Red;
                     btn_Open.Text = "关闭串口";
-                    if (!serialPort1.IsOpen)
-                    {
-                        serialPort1.Open();
-                    }
                     serialPort1.DiscardInBuffer();
                     serialPort1.DiscardOutBuffer();
                     // SystemStartFlag must be true before the start command is sent, or the

@@ -1,19 +1,14 @@
-/* Stand-in for three things Mono lacks on this machine, loaded into mono with LD_PRELOAD:
+/* Stand-in for two things Mono lacks on this machine, loaded into mono with LD_PRELOAD:
  * - Beep, which Form1.cs imports from kernel32.dll (Mono maps that library to the process's own
  *   symbols): there is no PC speaker here, so it only answers success.
  * - the modem-line ioctls of a pty: a pty has no DTR/RTS lines, so TIOCMBIS, TIOCMBIC, TIOCMGET and
  *   TIOCMSET fail with ENOTTY and SerialPort.Open throws. Those four answer success (no lines set)
- *   when the real call fails that way; every other call goes through unchanged.
- * - the output discard of a serial port (tcflush with TCOFLUSH, which SerialPort.DiscardOutBuffer
- *   calls): on Windows a SerialPort.Write returns once its bytes are sent, so a discard right after
- *   it loses nothing; on a pty the bytes wait until the other end reads them, and the discard would
- *   drop them (the stop command on closing the window). It answers success and discards nothing. */
+ *   when the real call fails that way; every other call goes through unchanged. */
 #define _GNU_SOURCE
 #include <dlfcn.h>
 #include <errno.h>
 #include <stdarg.h>
 #include <sys/ioctl.h>
-#include <termios.h>
 
 int ioctl(int fd, unsigned long request, ...)
 {
@@ -32,16 +27,6 @@ int ioctl(int fd, unsigned long request, ...)
         return 0;
     }
     return result;
-}
-
-int tcflush(int fd, int queue_selector)
-{
-    static int (*real_tcflush)(int, int);
-    if (queue_selector == TCOFLUSH)
-        return 0;
-    if (!real_tcflush)
-        real_tcflush = (int (*)(int, int))dlsym(RTLD_NEXT, "tcflush");
-    return real_tcflush(fd, queue_selector);
 }
 
 int Beep(int frequency, int duration)

@@ -71,8 +71,27 @@ namespace _01C_Show.Tests
                 Assert.Equal(50, Form1.Curve.DustMax);
                 app.Run(() => { end.Text = "200"; RunningForm.Raise(end, "OnLeave"); });
                 Assert.Equal(200, Form1.Curve.DustMax);
+                app.Run(() => { start.Text = "x"; RunningForm.Raise(start, "OnLeave"); end.Text = ""; RunningForm.Raise(end, "OnLeave"); });
+                Assert.Equal(new[] { "0", "50" }, app.Get(() => new[] { start.Text, end.Text }));
+                Assert.Equal(new[] { 0, 50 }, new[] { Form1.Curve.DustMin, Form1.Curve.DustMax });
+
+                // A group redraws the labels as the boxes drew them: 50 down to 6.
+                app.Run(() => { start.Text = "6"; RunningForm.Raise(start, "OnLeave"); });
+                byte[] labels = Labels(app);
+                SerialTests.Open(app, pty);
+                SerialTests.SendGroup(app, pty, Instrument.Instrument.Group(SerialTests.Group(k => 10)));
+                Assert.Equal(labels, Labels(app));
             }
         }
+
+        static byte[] Labels(RunningForm app) => app.Get(() =>
+        {
+            using (var png = new MemoryStream())
+            {
+                app.Control<PictureBox>("pictureBox1").Image.Save(png, System.Drawing.Imaging.ImageFormat.Png);
+                return png.ToArray();
+            }
+        });
 
         sealed class Tolerance : System.Collections.Generic.IEqualityComparer<double>
         {

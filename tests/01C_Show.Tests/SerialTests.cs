@@ -84,6 +84,45 @@ namespace _01C_Show.Tests
         }
 
         [Fact]
+        public void ChoosingAnotherPortWhileOpenSendsStopClosesAndSetsIt()
+        {
+            using (var pty = new PtyPair())
+            using (var app = new RunningForm(PtyPair.ProgramEnd))
+            {
+                Open(app, pty);
+                var combo = app.Control<ComboBox>("cmb_COM");
+                app.Run(() =>
+                {
+                    combo.Items.Add("/dev/ttyS9");
+                    combo.SelectedItem = "/dev/ttyS9";
+                });
+                WaitForBytes(app, pty, 20);
+                Assert.Equal(StartCommand.Concat(StopCommand), pty.Received);
+                Assert.False(app.Port.IsOpen);
+                Assert.Equal("/dev/ttyS9", app.Port.PortName);
+                Assert.Equal("打开串口", app.Get(() => app.Control<Button>("btn_Open").Text));
+            }
+        }
+
+        [Fact]
+        public void OpeningAPortThatIsGoneShowsTheFailureAndLeavesTheButtonToOpen()
+        {
+            RunningForm app;
+            using (new PtyPair())
+                app = new RunningForm(PtyPair.ProgramEnd);
+            using (app)
+            {
+                Assert.True(Form1.AllFlag.SerialOpenFlag);
+                var button = app.Control<Button>("btn_Open");
+                app.Form.BeginInvoke((Action)button.PerformClick);
+                app.WaitFor(() => app.Dialogs.Count > 0, "the error");
+                Assert.Equal(new[] { "Open The Serial Port Failed" }, app.Dialogs);
+                Assert.Equal("打开串口", app.Get(() => button.Text));
+                Assert.False(Form1.AllFlag.SystemStartFlag);
+            }
+        }
+
+        [Fact]
         public void WithNoPortChosenOpenFailsAndSendsNothing()
         {
             using (var pty = new PtyPair())
