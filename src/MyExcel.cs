@@ -60,6 +60,9 @@ namespace _01C_Show
 
             //在工作簿集上新建一个Excel工作簿，默认自带一个Sheet1工作表
             this.Wbk = this.Wbks.Add(true);
+
+            //将进程启动标识符设置为true（启动）
+            this.IsOpen = true;
         }
 
         /// <summary>
@@ -76,6 +79,9 @@ namespace _01C_Show
 
             //在工作簿集上新建一个Excel工作簿，并且自动加载用户传入的文件，类似于打开
             this.Wbk = this.Wbks.Add(fileNamePath);
+
+            //将进程启动标识符设置为true（启动）
+            this.IsOpen = true;
         }
 
         /// <summary>
@@ -101,8 +107,8 @@ namespace _01C_Show
         /// </summary>
         public void Cells()
         {
-            //在1行2列的单元格上赋值Sum():1行2列代表B1单元格
-            Wsh.Cells[1, 2] = "=Sum(A1/B1)";
+            //在1行3列的单元格上赋值Sum():1行3列代表C1单元格，公式不引用自身
+            Wsh.Cells[1, 3] = "=Sum(A1/B1)";
 
             //合并第一行数据
             ((MExcel.Range)Wsh.Rows[1, Missing.Value]).Merge(Missing.Value);
@@ -111,7 +117,7 @@ namespace _01C_Show
             ((MExcel.Range)Wsh.Rows[3, Missing.Value]).RowHeight = 5;
 
             //可以直接设置列宽
-            ((MExcel.Range)Wsh.Rows[3, Missing.Value]).ColumnWidth = 5;
+            ((MExcel.Range)Wsh.Columns[3, Missing.Value]).ColumnWidth = 5;
 
             //设置第三行的背景色
             ((MExcel.Range)Wsh.Rows[3, Missing.Value]).Interior.ColorIndex = 3;
@@ -132,25 +138,25 @@ namespace _01C_Show
             Wsh
                 .get_Range(Wsh.Cells[2, 1], Wsh.Cells[2, 2])
                 .Borders[MExcel.XlBordersIndex.xlEdgeLeft]
-                .weight = Microsoft.Office.Core.XlBorderWeight.xlThick;
+                .Weight = Microsoft.Office.Core.XlBorderWeight.xlThick;
 
             //添加右侧边框（粗）
             Wsh.
                 get_Range(Wsh.Cells[2, 1], Wsh.Cells[2, 2])
                 .Borders[MExcel.XlBordersIndex.xlEdgeRight]
-                .weight = Microsoft.Office.Core.XlBorderWeight.xlThick;
+                .Weight = Microsoft.Office.Core.XlBorderWeight.xlThick;
 
             //添加上侧边框（粗）
             Wsh.
                 get_Range(Wsh.Cells[2, 1], Wsh.Cells[2, 2])
                 .Borders[MExcel.XlBordersIndex.xlEdgeTop]
-                .weight = Microsoft.Office.Core.XlBorderWeight.xlThick;
+                .Weight = Microsoft.Office.Core.XlBorderWeight.xlThick;
 
             //添加下侧边框（粗）
             Wsh.
                 get_Range(Wsh.Cells[2, 1], Wsh.Cells[2, 2])
                 .Borders[MExcel.XlBordersIndex.xlEdgeBottom]
-                .weight = Microsoft.Office.Core.XlBorderWeight.xlThick;
+                .Weight = Microsoft.Office.Core.XlBorderWeight.xlThick;
         }
 
         /// <summary>
@@ -178,6 +184,12 @@ namespace _01C_Show
                 // defaults; with unsaved changes Excel may prompt unless the workbook was saved
                 // first.
                 this.Wbk.Close(null, null, null);
+                // The sheet and workbook references are released too, or they keep Excel alive.
+                if (this.Wsh != null)
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(Wsh);
+                System.Runtime.InteropServices.Marshal.ReleaseComObject(Wbk);
+                Wsh = null;
+                Wbk = null;
             }
             //关闭工作簿集
             if (Wbks != null)
@@ -185,13 +197,13 @@ namespace _01C_Show
                 // Closes every workbook still open in this Excel instance, not only Wbk, so it
                 // must run before Quit.
                 this.Wbks.Close();
+                System.Runtime.InteropServices.Marshal.ReleaseComObject(Wbks);
+                Wbks = null;
             }
             //关闭其指向的Excel进程
             if (App != null)
             {
 
-                // Wbk and Wbks keep their references after Quit, so calling ExitExcel twice closes
-                // objects of an Excel instance that has already quit.
                 this.App.Quit();
                 // Quit alone can leave the Excel process alive while the runtime still holds a COM
                 // reference; releasing it and clearing App lets the process exit and makes a
@@ -211,7 +223,7 @@ namespace _01C_Show
         public void HideExcelRange(int Row)
         {
             //隐藏指定的整行
-            Wsh.Range[Wsh.Cells[19, 1], Wsh.Cells[22, 1]].EntireRow.Hidden = true;
+            Wsh.Range[Wsh.Cells[Row, 1], Wsh.Cells[Row, 1]].EntireRow.Hidden = true;
         }
 
         /// <summary>
@@ -221,7 +233,7 @@ namespace _01C_Show
         public void HideExcelColumn(int Column)
         {
             //隐藏指定指定整列
-            Wsh.Range[Wsh.Cells[19, 1], Wsh.Cells[Wsh.Rows.Count, 1]].EntireColumn.Hidden = true;
+            Wsh.Range[Wsh.Cells[19, Column], Wsh.Cells[Wsh.Rows.Count, Column]].EntireColumn.Hidden = true;
         }
 
         /// <summary>
@@ -229,7 +241,7 @@ namespace _01C_Show
         /// </summary>
         /// <param name="rowsCount"></param>
         /// <param name="colsCount"></param>
-        public void GetLastRowColumn(int rowsCount, int colsCount)
+        public void GetLastRowColumn(out int rowsCount, out int colsCount)
         {
             //已使用区域的行数
             rowsCount = Wsh.UsedRange.Rows.Count;

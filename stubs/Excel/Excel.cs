@@ -29,6 +29,7 @@ namespace Microsoft.Office.Interop.Excel
     public class _Worksheet
     {
         public Range Rows { get; } = new Range();
+        public Range Columns { get; } = new Range();
         public Range Cells { get; } = new Range();
         public Range UsedRange { get; } = new Range();
         /// <summary>C# cannot declare the indexed property Range[a, b], so its type holds the indexer.</summary>
@@ -83,7 +84,7 @@ namespace Microsoft.Office.Interop.Excel
 
     public class Border
     {
-        public object weight { get; set; }
+        public object Weight { get; set; }
     }
 
     public enum XlDeleteShiftDirection { xlShiftToLeft = -4159, xlShiftUp = -4162 }
