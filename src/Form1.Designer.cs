@@ -320,7 +320,7 @@ namespace _01C_Show
             this.cmb_COM.TabIndex = 88;
             this.cmb_COM.DropDown += new System.EventHandler(this.cmb_COM_DropDown);
             this.cmb_COM.SelectedIndexChanged += new System.EventHandler(this.cmb_COM_SelectedIndexChanged);
-            this.cmb_COM.TextUpdate += new System.EventHandler(this.cmb_COM_TextChanged);
+            this.cmb_COM.TextUpdate += new System.EventHandler(this.cmb_COM_TextUpdate);
             // 
             // btn_Open
             // 

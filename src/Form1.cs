@@ -339,7 +339,7 @@ namespace _01C_Show
                 return true;
             }
         }
-        private void cmb_COM_TextChanged(object sender, EventArgs e)
+        private void cmb_COM_TextUpdate(object sender, EventArgs e)
         {
             //检测系统是否启动，如果启动了，就提示挡墙系统是运行的，如果选择OK，就关闭串口
             if (AllFlag.SystemStartFlag == true)
