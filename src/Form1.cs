@@ -105,7 +105,7 @@ namespace _01C_Show
         [DllImport("user32.dll")]
         private static extern System.IntPtr ReleaseDC(System.IntPtr hc, System.IntPtr hDest);
         //串口接收函数
-        private bool Closing = false;
+        private bool PortClosing = false;
         private bool Listening = false;
         //全局数据接收以及处理变量
         List<Byte> Buffer = new List<Byte>();
@@ -770,9 +770,9 @@ namespace _01C_Show
         //接收事件
         private void serialPort1_DataReceived(object sender, SerialDataReceivedEventArgs e)
         {
-            // Closing is set by the close path before the port shuts. Listening lets that path
+            // PortClosing is set by the close path before the port shuts. Listening lets that path
             // wait until a handler already running has left.
-            if (Closing)
+            if (PortClosing)
                 return;
             try
             {
@@ -1384,7 +1384,7 @@ namespace _01C_Show
             return x;
         }
         //打开并关闭串口
-        private void Open()
+        private void OpenPort()
         {
             if (!serialPort1.IsOpen)
             {
@@ -1394,7 +1394,7 @@ namespace _01C_Show
                 serialPort1.DiscardOutBuffer();
             }
         }
-        private void Close()
+        private void ClosePort()
         {
             if (serialPort1.IsOpen)
             {
@@ -1433,15 +1433,15 @@ namespace _01C_Show
                     // This busy-waits on the UI thread, so the window does not respond for 400 ms.
                     Delay_DoNothing(400);
                     DataReceive_Open();
-                    Closing = false;
+                    PortClosing = false;
                 }
                 else
                 {
                     if (serialPort1.IsOpen)
                     {
-                        // Closing is set first, so any DataReceived that fires during shutdown
+                        // PortClosing is set first, so any DataReceived that fires during shutdown
                         // returns without reading.
-                        Closing = true;
+                        PortClosing = true;
                         //给FPGA发送结束指令
                         DataReceive_Close();
                         Delay_DoNothing(400);

@@ -92,7 +92,7 @@ namespace _01C_Show.Tests
         {
             if (ui.IsAlive)
             {
-                Form.BeginInvoke((Action)(() => ((Form)Form).Close()));
+                Form.BeginInvoke((Action)(() => Form.Close()));
                 WaitFor(() => !ui.IsAlive, "the window to close");
             }
         }
