@@ -110,7 +110,7 @@ namespace _01C_Show
         //全局数据接收以及处理变量
         List<Byte> Buffer = new List<Byte>();
         public delegate void UpdateData(TextBox textbox, string str);
-        public delegate void UpdateColor(TextBox textbox, float temp);
+        public delegate void UpdateColor(TextBox textbox, float ratio);
         private static double[] UlimitXn = new double[3];
         private static double[] LlimitXn = new double[3];
         private static double[] Sample1Xn = new double[3];
@@ -534,19 +534,19 @@ namespace _01C_Show
                         }
                         if (AllFlag.ReciveGropData)
                         {
-                            float temp1 = 0;
-                            float temp2 = 0;
-                            float temp3 = 0;
+                            float ref_sum = 0;
+                            float ref_mean = 0;
+                            float ref_band = 0;
                             float ulimit = 0;
                             float llimit = 0;
                             AllFlag.ReciveGropData = false;
                             //0、1通道
-                            temp1 = DataPacket.Dust_SM01A_P1[0] + DataPacket.Dust_SM01A_P1[1]
+                            ref_sum = DataPacket.Dust_SM01A_P1[0] + DataPacket.Dust_SM01A_P1[1]
                                 + DataPacket.Dust_SM01A_P1[54] + DataPacket.Dust_SM01A_P1[55];
-                            temp2 = temp1 / 4.0f;
-                            temp3 = (float)((temp1 / 13.0f) + 0.02);
-                            ulimit = (float)((temp2 + temp3 / 2.0f) * 1.15);
-                            llimit = (float)((temp2 - temp3 / 2.0f) * 0.85);
+                            ref_mean = ref_sum / 4.0f;
+                            ref_band = (float)((ref_sum / 13.0f) + 0.02);
+                            ulimit = (float)((ref_mean + ref_band / 2.0f) * 1.15);
+                            llimit = (float)((ref_mean - ref_band / 2.0f) * 0.85);
                             // From here on, slots 0 and 1 of Dust_01C hold the upper and lower
                             // limit rather than sensor readings. Slots 2..53 hold the samples.
                             // Reference slots 54 and 55 are never copied.
@@ -717,18 +717,18 @@ namespace _01C_Show
                 textbox.Text = str;
             }
         }
-        public void UpdateOneColor(TextBox textbox, float temp)
+        public void UpdateOneColor(TextBox textbox, float ratio)
         {
             if (textbox.InvokeRequired)
             {
                 UpdateColor UC = new UpdateColor(UpdateOneColor);
-                textbox.Invoke(UC, new object[] { textbox, temp });
+                textbox.Invoke(UC, new object[] { textbox, ratio });
             }
             else
             {
                 // A pass rate of 80 % or more shows green. Anything lower, including a channel
                 // that never passed, shows red.
-                if (temp >= 80)
+                if (ratio >= 80)
                 {
                     textbox.BackColor = Color.Green;
                 }
@@ -1120,9 +1120,9 @@ namespace _01C_Show
             g.DrawString("Llimit", f, Brushes.Black, new System.Drawing.Point(170, 10));
             g.DrawLine(Curve.DustPen[1], 230, 15, 260, 15);
             int sample = 0;
-            int y_pos = 0;
+            int pen_index = 0;
             int x_pos = 0;
-            int PenNum = 0;
+            int x_end = 0;
             Byte i, j;
             // The legend covers 13 rows of 4, which is 52 samples. It uses pens 2..53, the same
             // indices as the sample channels on the main plot.
@@ -1133,12 +1133,12 @@ namespace _01C_Show
                 x_pos = 110;
                 for (j = 0; j < 4; j++)
                 {
-                    y_pos = i * 4 + j + 2;
+                    pen_index = i * 4 + j + 2;
                     // The line end positions step through x = 140, 180, 220, 260, and each next
                     // line starts 10 px after the previous one ends.
-                    PenNum = 100 + (j + 1) * 40;
-                    g.DrawLine(Curve.DustPen[y_pos], x_pos, 40 + i * 30 + 7, PenNum, 40 + i * 30 + 7);
-                    x_pos = PenNum + 10;
+                    x_end = 100 + (j + 1) * 40;
+                    g.DrawLine(Curve.DustPen[pen_index], x_pos, 40 + i * 30 + 7, x_end, 40 + i * 30 + 7);
+                    x_pos = x_end + 10;
                 }
             }
             g.Dispose();
