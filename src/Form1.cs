@@ -277,8 +277,7 @@ namespace _01C_Show
             //...在初始化函数中搜索COM口
             if (SerachSerialPort())
             {
-                bool NewFlag = SerialPortInit();
-                if (NewFlag)
+                if (SerialPortInit())
                     AllFlag.SerialOpenFlag = true;
                 else
                 {
@@ -609,12 +608,11 @@ namespace _01C_Show
         {
             int i = 0;
             int len;
-            MyPoint[] p;
             double[] arrX;
             double[] arrY;
             if (AllFlag.SystemStartFlag)
             {
-                double[] result = new double[4];
+                double[] result;
                 for (i = 0; i < DataPacket.Channel_Nums - 2; i++)
                 {
                     len = Dustlist_SM01A_P1[i].Count;
@@ -642,14 +640,13 @@ namespace _01C_Show
         }
         private void DataMoNi()
         {
-            int i = 0, j = 0;
+            int i = 0;
             int len, size = 0;
-            MyPoint[] p;
             double[] arrX;
             double[] arrY;
             if (AllFlag.SystemStartFlag)
             {
-                double[] result = new double[4];
+                double[] result;
                 for (i = 0; i < DataPacket.Channel_Nums - 2; i++)
                 {
                     len = Dustlist_SM01A_P1[i].Count;
@@ -756,7 +753,7 @@ namespace _01C_Show
                 {
                     // The pass rate is the percentage of all groups in which the channel stayed
                     // within limits. Requiring t_value > 30 keeps the divisor non-zero.
-                    ratio = (float)SampleHGNum[i] / (float)t_value * 100;
+                    ratio = (float)SampleHGNum[i] / t_value * 100;
                     UpdateOneColor(DataShow[i], ratio);
                 }
             }
@@ -841,7 +838,7 @@ namespace _01C_Show
             float ratio;
             for (int i = 2; i < DataPacket.Channel_Nums - 2; i++)
             {
-                ratio = (float)SampleHGNum[i] / (float)t_value * 100;
+                ratio = (float)SampleHGNum[i] / t_value * 100;
                 if (ratio >= 80)
                 {
                     DataShow[i].BackColor = Color.Green;
@@ -921,7 +918,7 @@ namespace _01C_Show
                     // pixels 21..521. MaxValue must differ from DustMin or the division fails.
                     y_1 = y2 - (list[i - 1].y - Curve.DustMin) * (y2 - Curve.DustGridWidth - 1) / (MaxValue - Curve.DustMin);
                     x1_tmp = i * Sample + 1;
-                    y_2 = y2 - (float)((list[i].y - Curve.DustMin) * (y2 - Curve.DustGridWidth - 1)) / (MaxValue - Curve.DustMin);
+                    y_2 = y2 - (list[i].y - Curve.DustMin) * (y2 - Curve.DustGridWidth - 1) / (MaxValue - Curve.DustMin);
                     g.DrawLine(pen, x1, y_1, x1_tmp, y_2);
                     g.FillEllipse(Brushes.Black, x1_tmp, y_2 - 3, 5, 5);
                 }
@@ -947,9 +944,7 @@ namespace _01C_Show
         /// </summary>
         private double JiSuan(List<double> Xn, float x)
         {
-            double result = 0;
-            result = Xn[3] * x * x * x + Xn[2] * x * x + Xn[1] * x + Xn[0];
-            return result;
+            return Xn[3] * x * x * x + Xn[2] * x * x + Xn[1] * x + Xn[0];
         }
         //画拟合曲线函数
         private void DrawDuoXiangShi(List<double> Xn, Bitmap Bmp, Pen pen, List<MyPoint> list, int x2, int y2, int Sample, int MaxValue)
@@ -986,7 +981,7 @@ namespace _01C_Show
                     {
                         Cx += dt;
                         Cy = (float)JiSuan(Xn, Cx);
-                        x_1 = (float)((i - 1 + dt * k) * Sample + 1);
+                        x_1 = (i - 1 + dt * k) * Sample + 1;
                         y_1 = y2 - (Cy - Curve.DustMin) * (y2 - Curve.DustGridWidth - 1) / (MaxValue - Curve.DustMin);
                         points[k].X = x_1;
                         points[k].Y = y_1;
@@ -1018,7 +1013,7 @@ namespace _01C_Show
                     {
                         Cx += dt;
                         Cy = (float)JiSuan(Xn, Cx);
-                        x_1 = (float)((i - 1 + dt * k) * Sample + 1);
+                        x_1 = (i - 1 + dt * k) * Sample + 1;
                         y_1 = y2 - (Cy - Curve.DustMin) * (y2 - Curve.DustGridWidth - 1) / (MaxValue - Curve.DustMin);
                         points[k].X = x_1;
                         points[k].Y = y_1;
@@ -1465,8 +1460,7 @@ namespace _01C_Show
         //图形界面串口选择检查
         private void cmb_COM_SelectedIndexChanged(object sender, EventArgs e)
         {
-            bool NewFlag = SerialPortInit();
-            if (NewFlag)
+            if (SerialPortInit())
                 AllFlag.SerialOpenFlag = true;
             else
             {
