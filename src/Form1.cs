@@ -509,7 +509,7 @@ namespace _01C_Show
                     }
                 case 0x05:
                     {
-                        if (BufferData[2] < 57 && BufferData[2] > 0)
+                        if (BufferData[2] <= DataPacket.Channel_Nums && BufferData[2] > 0)
                         {
                             // Channel numbers 1..56 map to array slots 0..55. The value is a
                             // big-endian 16-bit count in hundredths. For example, bytes 0x01, 0x2C
@@ -517,7 +517,7 @@ namespace _01C_Show
                             DataPacket.Dust_SM01A_P1[BufferData[2] - 1] = (BufferData[4] * 0x100 + BufferData[5]) / 100.0f;
                             // Channel 56 closes a group. The whole buffer is cleared here, so any
                             // bytes already queued after it are discarded too.
-                            if (BufferData[2] == 56)
+                            if (BufferData[2] == DataPacket.Channel_Nums)
                             {
                                 AllFlag.ReciveGropData = true;
                                 Buffer.Clear();
@@ -1145,7 +1145,7 @@ namespace _01C_Show
             List<Byte> DataPacket_S = new List<Byte>(DataPacket.PacketLength_1);
             Byte[] Buffer = new Byte[DataPacket.PacketLength_1];
             //扩散模式，带数据合包
-            DataPacket_S.Add(0x1D);
+            DataPacket_S.Add(DataPacket.Header1);
             DataPacket_S.Add(0x05);
             DataPacket_S.Add(0x00);
             DataPacket_S.Add(0x00);
@@ -1179,7 +1179,7 @@ namespace _01C_Show
             List<Byte> DataPacket_S = new List<Byte>(DataPacket.PacketLength_1);
             Byte[] Buffer = new Byte[DataPacket.PacketLength_1];
             //扩散模式，带数据合包
-            DataPacket_S.Add(0x1D);
+            DataPacket_S.Add(DataPacket.Header1);
             DataPacket_S.Add(0x01);
             DataPacket_S.Add(0x00);
             DataPacket_S.Add(0x00);
@@ -1202,7 +1202,7 @@ namespace _01C_Show
             List<Byte> DataPacket_S = new List<Byte>(DataPacket.PacketLength_1);
             Byte[] Buffer = new Byte[DataPacket.PacketLength_1];
             //扩散模式，带数据合包
-            DataPacket_S.Add(0x1D);
+            DataPacket_S.Add(DataPacket.Header1);
             DataPacket_S.Add(0x07);
             DataPacket_S.Add(0x00);
             DataPacket_S.Add(0x00);
