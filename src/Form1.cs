@@ -1231,10 +1231,6 @@ namespace _01C_Show
                 txt_OrdStart.Text = "0";
                 Start = 0;
             }
-            else
-            {
-                Start = Convert.ToInt32(txt_OrdStart.Text);
-            }
             Curve.DustMin = Start;
             Bitmap b = new Bitmap(620, 620);
             Graphics g = Graphics.FromImage(b);
@@ -1256,10 +1252,6 @@ namespace _01C_Show
             {
                 txt_OrdEnd.Text = "50";
                 Ord = 50;
-            }
-            else
-            {
-                Ord = Convert.ToInt32(txt_OrdEnd.Text);
             }
             Curve.DustMax = Ord;
             Bitmap b = new Bitmap(620, 620);
